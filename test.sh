@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds doIt, runs `doIt gzip .txt -k` in a scratch folder and checks which files were gzipped.
 set -e
-dotnet build src -o out >/dev/null
+dotnet build src -o out
 t=$(mktemp -d)
 cd "$t"
 mkdir sub
