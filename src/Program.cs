@@ -26,6 +26,8 @@ namespace doIt {
                 // The path is quoted because it may contain spaces; arg is passed as is.
                 process.StartInfo.Arguments = arg + " \"" + file + "\"";
                 process.Start();
+                // Output is not shown; it is read away so the command cannot block on a full pipe.
+                process.StandardOutput.BaseStream.CopyTo(Stream.Null);
                 process.WaitForExit();
             }
         }
