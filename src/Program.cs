@@ -18,7 +18,7 @@ namespace doIt {
             // top-folder files, as full paths.
             IEnumerable<String> files = Directory.GetFiles(Directory.GetCurrentDirectory()).Where(x => x.EndsWith(ext));
             foreach (String file in files) {
-                var process = new Process();
+                using var process = new Process();
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.FileName = cmd;
                 process.StartInfo.RedirectStandardOutput = true;
